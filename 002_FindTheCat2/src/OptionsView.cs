@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using Android.Runtime;
-using Android.Os;
+using Android.OS;
 using Android.App;
 using Android.Views;
 using Android.Widget;

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 using Android.Runtime;
 using Android.Content;
-using Android.Os;
+using Android.OS;
 using Android.App;
 using Android.Views;
 using Android.Widget;
@@ -145,28 +145,28 @@ namespace FindTheCat2
 				IsConnected = true;
 
 				BillingConnection.BillingHandler.OnGetProductsError += (responseCode, ownedItems) => { 
-					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_getproducterror", "id", PackageName));
+					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_getproducterror", "string", PackageName));
 					IsError = true;
 				};
 
 				BillingConnection.BillingHandler.OnInvalidOwnedItemsBundleReturned += ownedItems => { 
-					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_returned", "id", PackageName));
+					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_returned", "string", PackageName));
 					IsError = true;
 				};
 
 				BillingConnection.BillingHandler.OnProductPurchasedError += (responseCode, sku) => {
-					string error = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_purchaseerror", "id", PackageName));
+					string error = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_purchaseerror", "string", PackageName));
 					ErrorMessage = string.Format ("{0} {1}", error, sku);
 					IsError = true;
 				};
 
 				BillingConnection.BillingHandler.OnPurchaseConsumedError += (responseCode, token) => {
-					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_consumeerror", "id", PackageName));
+					ErrorMessage = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_consumeerror", "string", PackageName));
 					IsError = true;
 				};
 
 				BillingConnection.BillingHandler.InAppBillingProcesingError += (message) => {
-					string error = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_processingerror", "id", PackageName));
+					string error = (string)Resources.GetText (Resources.GetIdentifier ("alert_iap_processingerror", "string", PackageName));
 					ErrorMessage = string.Format ("{0} {1}", error, message);
 					IsError = true;
 				};

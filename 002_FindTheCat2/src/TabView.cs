@@ -11,19 +11,13 @@ using Cirrious.MvvmCross.Droid.Views;
 using FindTheCat.Core;
 using Android.Graphics.Drawables;
 using Android.Graphics;
-using Android.Graphics.Drawables.Shapes;
-using Android.Provider;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Plugins.File;
-using Java.IO;
-using Cirrious.MvvmCross.Plugins.Color;
 using Chance.MvvmCross.Plugins.UserInteraction;
 using Android.Content.Res;
 using FindTheCat.Core.Services;
 using Cirrious.CrossCore.Plugins;
 using Cirrious.MvvmCross.ExtensionMethods;
-using Cirrious.MvvmCross.Plugins.Visibility;
-using Cirrious.MvvmCross.Plugins.DownloadCache;
 
 namespace FindTheCat2
 {

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using Android.Runtime;
-using Android.Os;
+using Android.OS;
 using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 using Android.Media;
-using Android.Media.AudioFX;
 
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Droid.Views;

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace FindTheCat.Core.Services
+{
+	public interface IAnswers
+	{
+		List<string> AllAnswers { get; }
+	}
+}

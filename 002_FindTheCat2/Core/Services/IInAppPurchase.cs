@@ -1,0 +1,7 @@
+namespace FindTheCat.Core.Services
+{
+	public interface IInAppPurchase
+	{
+		string ProductId { get; set; }
+	}
+}

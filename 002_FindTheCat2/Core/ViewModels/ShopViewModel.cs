@@ -1,0 +1,8 @@
+using Cirrious.MvvmCross.ViewModels;
+
+namespace FindTheCat.Core
+{
+	public class ShopViewModel : MvxViewModel
+	{
+	}
+}
