@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using Android.App;
 using Android.Content.Res;
 using Android.OS;
@@ -48,25 +49,35 @@ namespace Device
 			return (T) Activity.FindViewById (Activity.Resources.GetIdentifier (id, "id", null)) ?? throw new ArgumentException ("no view " + id);
 		}
 
-		public void Tap (string id) { View<View> (id).PerformClick (); Wait (0); }
-		public void Touch (string id, int x, int y) { View<View> (id).DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Down, x, y, 0)); Wait (0); }
-		public void Select (string id, int position) { View<Spinner> (id).SetSelection (position); Wait (0); }
-		public void Tab (string tag) { ((TabActivity) Activity).TabHost.SetCurrentTabByTag (tag); Wait (0); }
+		public void Tap (string id) { run (() => View<View> (id).PerformClick ()); }
+		public void Touch (string id, int x, int y) { run (() => View<View> (id).DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Down, x, y, 0))); }
+		public void Select (string id, int position) { run (() => View<Spinner> (id).SetSelection (position)); }
+		public void Tab (string tag) { run (() => ((TabActivity) Activity).TabHost.SetCurrentTabByTag (tag)); }
 
 		public void Press (string text)
 		{
-			if (Dialog == null || !Dialog.Press (text))
-				throw new ArgumentException ("no button " + text);
-			Wait (0);
+			run (() => {
+				if (Dialog == null || !Dialog.Press (text))
+					throw new ArgumentException ("no button " + text);
+			});
 		}
 
 		// Closes the dialog on top, or else the activity on top.
 		public void Back ()
 		{
-			if (Dialog != null)
-				Dialog.Dismiss ();
-			else
-				Activity.OnBackPressed ();
+			run (() => {
+				if (Dialog != null)
+					Dialog.Dismiss ();
+				else
+					Activity.OnBackPressed ();
+			});
+		}
+
+		// The app's code runs on the main thread, where async code comes back to the main loop.
+		void run (Action action)
+		{
+			SynchronizationContext.SetSynchronizationContext (Looper.MainLooper);
+			action ();
 			Wait (0);
 		}
 
