@@ -1,4 +1,5 @@
 using System.IO;
+using Android.App;
 using Cirrious.CrossCore;
 using FindTheCat.Core.Services;
 using Xunit;
@@ -34,7 +35,7 @@ namespace Tests
 			var leaderboards = Mvx.Resolve<ILeaderboards> ();
 			Device.Tap ("buttonUpdate");
 			WaitForDialog ();
-			Assert.StartsWith ("dialogtitle_leaderboard_updateerror:", Device.Dialog.ToString ());
+			Assert.StartsWith ("dialogtitle_leaderboard_updateerror:", Assert.Single (Instrumentation.Dialogs).ToString ());
 			Assert.False (leaderboards.IsServerUpdating);
 			Assert.True (leaderboards.IsErrorUpdating);
 
