@@ -18,7 +18,6 @@ namespace FindTheCat2
 
 		public void LoadAllSounds (Dictionary<string, int> sounds)
 		{
-			DisposeAllMusic ();
 			soundPool = new SoundPool (sounds.Count, Stream.Music, 0);
 			foreach (KeyValuePair<string, int> sound in sounds) {
 				soundIds [sound.Key] = soundPool.Load (context, sound.Value, 1);

@@ -167,7 +167,6 @@ namespace Android.App
 
 		public Intent Intent { get; set; }
 		public View ContentView { get; private set; }
-		public bool IsFinishing { get; private set; }
 
 		public LayoutInflater LayoutInflater {
 			get { return new LayoutInflater (this); }
@@ -221,7 +220,6 @@ namespace Android.App
 
 		public void Finish ()
 		{
-			IsFinishing = true;
 			Instrumentation.Finish (this);
 		}
 	}
@@ -278,7 +276,6 @@ namespace Android.App
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { return button (text, -1, handler); }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { return button (text, -2, handler); }
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { return button (text, -3, handler); }
-			public AlertDialog Create () { return dialog; }
 			public AlertDialog Show () { dialog.Show (); return dialog; }
 
 			Builder button (string text, int which, EventHandler<DialogClickEventArgs> handler)

@@ -134,9 +134,7 @@ namespace Android.Content
 		public string Action { get; }
 		public Android.Net.Uri Data { get; }
 
-		public Intent PutExtra (string name, string value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, int value) { extras [name] = value; return this; }
-		public string GetStringExtra (string name) { return extras.TryGetValue (name, out object value) ? (string) value : null; }
 		public int GetIntExtra (string name, int defaultValue) { return extras.TryGetValue (name, out object value) ? (int) value : defaultValue; }
 		public override string ToString () { return "Intent { act=" + Action + " dat=" + Data + " }"; }
 	}

@@ -49,15 +49,11 @@ namespace Android.Runtime
 
 	public static class TypeManager
 	{
-		static readonly Dictionary<string, Converter<string, Type>> packageLookup = new Dictionary<string, Converter<string, Type>> ();
-
 		// How many assemblies have registered their packages: the runtime's start calls each one's registrations.
 		public static int Registrations { get; private set; }
 
 		public static void RegisterPackages (string [] packages, Converter<string, Type> [] lookups)
 		{
-			for (int i = 0; i < packages.Length; i++)
-				packageLookup [packages [i]] = lookups [i];
 			Registrations++;
 		}
 
