@@ -40,6 +40,8 @@ namespace FindTheCat2.Views
 
 		private bool firstLaunch = true;
 
+		private EventHandler appStoreNotFound;
+
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
@@ -72,9 +74,10 @@ namespace FindTheCat2.Views
 			AndroidPlaystoreAudit.Instance.ReviewAppStoreButtonText = Resources.GetString(Resource.String.rate_dialogbutton1);
 			AndroidPlaystoreAudit.Instance.DontRemindButtonText = Resources.GetString(Resource.String.rate_dialogbutton2);
 			AndroidPlaystoreAudit.Instance.RemindLaterButtonText = Resources.GetString(Resource.String.rate_dialogbutton3);
-			AndroidPlaystoreAudit.Instance.AppStoreNotFound += (sender, e) => {
+			appStoreNotFound = (sender, e) => {
 				Toast.MakeText(this, "Cannot find appstore", ToastLength.Long).Show();
 			};
+			AndroidPlaystoreAudit.Instance.AppStoreNotFound += appStoreNotFound;
 
 			AndroidPlaystoreAudit.Instance.Run (this); // Pass the current activity through
 		}
@@ -125,6 +128,7 @@ namespace FindTheCat2.Views
 		{
 			base.OnDestroy ();
 			soundManager.DisposeAllMusic ();
+			AndroidPlaystoreAudit.Instance.AppStoreNotFound -= appStoreNotFound;
 		}
 
 		public override void OnWindowFocusChanged(bool hasFocus) 
